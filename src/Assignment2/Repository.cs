@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Windows.UI.Input.Inking;
 
 namespace Assignment2
 {
