@@ -9,8 +9,8 @@ namespace Assignment2.Tests
         [Fact]
         public void NotesAreSavedEditedAndDeletedInTheDatabase()
         {
-            var emptyFolder = Directory.CreateTempSubdirectory().FullName;
-            Directory.SetCurrentDirectory(emptyFolder);
+            var databaseFolder = Directory.CreateTempSubdirectory().FullName;
+            Directory.SetCurrentDirectory(databaseFolder);
             using (var context = new NoteContext()) // As App creates the schema on start
             {
                 context.Database.EnsureCreated();
@@ -28,7 +28,7 @@ namespace Assignment2.Tests
             var notes = Repository.GetAllNotes();
             Assert.Equal(new[] { "Shopping", "Hello World" }, notes.Select(n => n.Title));
             Assert.Equal(new[] { "milk, bread", "This note is in the DB! And should be deleteable!" }, notes.Select(n => n.Contents));
-            Directory.Delete(emptyFolder, true);
+            Directory.Delete(databaseFolder, true);
         }
     }
 }
