@@ -20,6 +20,7 @@ namespace Assignment2
         private bool isDoubleClick;
         private string TypedText;
         private static int ToggleCounter = 0;
+        private object LastKey;
 
         //Creating Word Dictionary
 
@@ -68,6 +69,19 @@ namespace Assignment2
             ClickTimer.Stop();
             TextViewer.AppendText(TypedText);
         }        
+
+        /// <summary>
+        /// Commits the letter of the last key when a different key is pressed within the tap time
+        /// </summary>
+        /// <param name="sender"></param>
+        private void CommitOtherKey(object sender)
+        {
+            if (!isSingleClick && sender != LastKey)
+            {
+                DetermineTimerEvent(sender, EventArgs.Empty);
+            }
+            LastKey = sender;
+        }
         
         /// <summary>
         /// Button 1 Function
@@ -78,6 +92,7 @@ namespace Assignment2
         {
             if (!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 TextViewer.AppendText("1");
             }
         }
@@ -90,6 +105,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -147,6 +163,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -206,6 +223,7 @@ namespace Assignment2
 
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
               
                 if (isSingleClick)
@@ -265,6 +283,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -322,6 +341,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -377,6 +397,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -437,6 +458,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -492,6 +514,7 @@ namespace Assignment2
         {
             if(!isPredictiveMode())
             {
+                CommitOtherKey(sender);
                 NumOfClicks++;
                 if (isSingleClick)
                 {
@@ -550,6 +573,7 @@ namespace Assignment2
         /// <param name="e"></param>
         private void starButton_Click(object sender, RoutedEventArgs e)
         {
+            CommitOtherKey(sender);
             if (!isPredictiveMode() && TextViewer.Text.Length != 0)     //Determins if the users is having predictive off and if the Text Viewer is not empty
             {
                 TextViewer.Text = TextViewer.Text.Substring(0, TextViewer.Text.Length - 1);   //removes last character of string 
@@ -665,6 +689,7 @@ namespace Assignment2
             }
             else
             {
+                CommitOtherKey(sender);
                 TextViewer.AppendText(" ");
             }
         }
@@ -675,7 +700,16 @@ namespace Assignment2
         {
             if (predictiveCheckbox.IsChecked == true)
             {
-                InitializeWordDictionary();     //calls method after checkbox is checked
+                try
+                {
+                    InitializeWordDictionary();     //calls method after checkbox is checked
+                }
+                catch (System.IO.IOException ex)
+                {
+                    //without its words predictive mode would type nothing, so it is left off
+                    System.Windows.MessageBox.Show(ex.Message);
+                    predictiveCheckbox.IsChecked = false;
+                }
             }
         }
 

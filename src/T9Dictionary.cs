@@ -65,7 +65,7 @@ namespace Assignment2
             }
             catch (Exception e)
             {
-                Console.WriteLine("Invalid File " + e.StackTrace);
+                throw new IOException("Invalid File english-words.txt: " + e.Message, e);
             }
 
         }

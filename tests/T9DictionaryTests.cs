@@ -24,14 +24,14 @@ namespace Assignment2.Tests
         }
 
         [Fact]
-        public void MissingWordListGivesEmptyLists()
+        public void MissingWordListIsReported()
         {
             var emptyFolder = Directory.CreateTempSubdirectory().FullName;
             Directory.SetCurrentDirectory(emptyFolder);
             var T9 = new T9Dictionary();
-            T9.CreateDictionary();
 
-            Assert.Empty(T9.GetWordList("4663"));
+            var error = Assert.Throws<IOException>(() => T9.CreateDictionary());
+            Assert.Contains("english-words.txt", error.Message);
             Directory.Delete(emptyFolder);
         }
     }

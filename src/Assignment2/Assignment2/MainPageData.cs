@@ -76,7 +76,6 @@ namespace Assignment2 {
     public event PropertyChangedEventHandler PropertyChanged;
     public NoteModel SelectedNote {
       get {
-        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedNote)));
         return _selectedNote;
       }
       set {
@@ -92,6 +91,7 @@ namespace Assignment2 {
           DisableEditor = true;
           NewNote = false;
         }
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SelectedNote)));
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Title)));
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Contents)));
         SaveCommand.FireCanExecuteChanged();
