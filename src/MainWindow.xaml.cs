@@ -50,7 +50,7 @@ namespace Assignment2
         /// <returns></returns>
         private bool isPredictiveMode()         
         {
-            if (predictiveCheckbox.IsChecked == true && true)
+            if (predictiveCheckbox.IsChecked == true)
             {
                 return true;
             }
