@@ -28,7 +28,7 @@ namespace Assignment2
 
                     for (int i = 0; i < word.Length; i++)
                     {
-                        char character = (char)word.ToCharArray().GetValue(i);
+                        char character = word[i];
                         if (character == 'a' || character == 'b' || character == 'c')
                             Keystring.Append('2');
                         if (character == 'd' || character == 'e' || character == 'f')
