@@ -585,10 +585,7 @@ namespace Assignment2
                     var TextString = TextViewer.Text;       //Holds value of the Text Viewer
                     if(TextString.Contains(" "))
                     {
-                        char[] WordsString = TextString.ToCharArray();
-                        
-                        
-                        if (WordsString[TextString.Length - 1]==' ')
+                        if (TextString[TextString.Length - 1]==' ')
                         { 
                             //If the user is not typing a word then the last word and the space after it are removed
                             string[] SplitWords = TextString.Split(' ');
@@ -598,7 +595,7 @@ namespace Assignment2
 
                             }
                         }
-                        if (WordsString[TextString.Length - 1] != ' ')
+                        if (TextString[TextString.Length - 1] != ' ')
                         {
                             // removes the current word back to the last space
                             StringBuilder NewString = new StringBuilder();
